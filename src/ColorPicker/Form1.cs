@@ -1,0 +1,401 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Resources;
+using System.Threading;
+using System.Globalization;
+using System.Reflection;
+using System.Configuration;
+
+namespace ColorPicker
+{
+	/// <summary>
+	/// Application to test if an application can be written for different cultures causing the minimum work update 
+	/// for different cultures with the help of embeddded resources in an assembly loaded as a plugin.
+	/// 
+	/// The strings are always loaded as embedded resource whereas the errors are external loaded from a plugin.
+	/// </summary>
+	public class Form1 : System.Windows.Forms.Form
+	{
+		#region Member Declaration
+		private System.Windows.Forms.Label lblRed;
+		private System.Windows.Forms.TextBox txtRed;
+		private System.Windows.Forms.Label lblGreen;
+		private System.Windows.Forms.TextBox txtGreen;
+		private System.Windows.Forms.Label lblBlue;
+		private System.Windows.Forms.TextBox txtBlue;
+		private System.Windows.Forms.Label lblColor;
+		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Label label1;
+
+		/// <summary>
+		/// Resource manager for the errors file loaded from the plugin
+		/// </summary>
+		private System.Resources.ResourceManager m_errorRes;
+		/// <summary>
+		/// Resource manager for the default string file used for all culteres
+		/// </summary>
+		private System.Resources.ResourceManager m_stringRes;
+
+		#endregion
+
+		#region Constructor , Dispose, Main
+
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+		public Form1()
+		{
+			// This method requires the app.confing to be set correctly
+			string strCulture=ConfigurationSettings.AppSettings["culture"];
+			// The UI culture must be set before InitializeComponent, which reads the localized
+			// layout and texts through a ResourceManager that follows CurrentUICulture.
+			Thread.CurrentThread.CurrentUICulture = new CultureInfo(strCulture);
+			// CurrentCulture drives how Convert.ToInt32 parses the typed numbers in OnTextChanged.
+			Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(strCulture);
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+		
+		[STAThread]
+		static void Main() 
+		{
+			Application.Run(new Form1());
+		}
+
+		#endregion Constructor, Dispose, Main
+
+		#region Implementation Methods
+
+		private void button1_Click(object sender, System.EventArgs e)
+		{
+			// Gets question properties from embedded string object using 
+			// culture to retrieve the correctly localized string.
+			DialogResult result = MessageBox.Show(m_stringRes.GetString("quitapplication"),
+												m_stringRes.GetString("quit"),
+												                MessageBoxButtons.YesNo);
+			if(result == DialogResult.Yes)
+				Application.Exit();
+		}
+
+		/// <summary>
+		/// Shared by all three text boxes. Non-numeric text and values outside 0 to 255 both end in
+		/// the catch. For example, "300" parses but makes Color.FromArgb throw, so the error is
+		/// shown.
+		/// </summary>
+		private void OnTextChanged(object sender, System.EventArgs e)
+		{
+			try
+			{
+				// Try to parse the int values to see if they are ints
+				Color color = Color.FromArgb(System.Convert.ToInt32(txtRed.Text), 
+					System.Convert.ToInt32(txtGreen.Text),System.Convert.ToInt32(txtBlue.Text));
+				lblColor.BackColor = color;
+				// The error text is cleared only once all three values form a valid color.
+				label1.Text = "";
+			}
+			catch
+			{
+				// Try to see if any fields are empty
+				if( (txtGreen.Text == "") || (txtRed.Text == "") || (txtBlue.Text == ""))
+					return; // No error while a textbox is empty
+				// Gets error message from external plugin resource object using 
+				// culture to retrieve the correctly localized string.
+				label1.Text = m_errorRes.GetString("invalidcolor");
+			}
+		}
+
+		private void Form1_Load(object sender, System.EventArgs e)
+		{
+			// Load both resource objects
+			m_stringRes = new ResourceManager("ColorPicker.strings",Assembly.GetExecutingAssembly());
+			// EmptyRes.dll must sit beside the executable. If it is missing, the load throws here,
+			// inside Form1_Load.
+			Assembly assembly = Assembly.LoadFrom(string.Format("{0}\\EmptyRes.dll", Application.StartupPath));
+			// Error strings are looked up for CurrentUICulture in this separately loaded assembly.
+			m_errorRes =new ResourceManager("EmptyRes.errors", assembly);
+		}
+		#endregion Implementation Methods
+
+		#region InitializeComponent
+		private void InitializeComponent()
+		{
+			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(Form1));
+			this.lblRed = new System.Windows.Forms.Label();
+			this.txtRed = new System.Windows.Forms.TextBox();
+			this.lblGreen = new System.Windows.Forms.Label();
+			this.txtGreen = new System.Windows.Forms.TextBox();
+			this.lblBlue = new System.Windows.Forms.Label();
+			this.txtBlue = new System.Windows.Forms.TextBox();
+			this.lblColor = new System.Windows.Forms.Label();
+			this.button1 = new System.Windows.Forms.Button();
+			this.label1 = new System.Windows.Forms.Label();
+			this.SuspendLayout();
+			// 
+			// lblRed
+			// 
+			this.lblRed.AccessibleDescription = resources.GetString("lblRed.AccessibleDescription");
+			this.lblRed.AccessibleName = resources.GetString("lblRed.AccessibleName");
+			this.lblRed.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblRed.Anchor")));
+			this.lblRed.AutoSize = ((bool)(resources.GetObject("lblRed.AutoSize")));
+			this.lblRed.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblRed.Dock")));
+			this.lblRed.Enabled = ((bool)(resources.GetObject("lblRed.Enabled")));
+			this.lblRed.Font = ((System.Drawing.Font)(resources.GetObject("lblRed.Font")));
+			this.lblRed.Image = ((System.Drawing.Image)(resources.GetObject("lblRed.Image")));
+			this.lblRed.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblRed.ImageAlign")));
+			this.lblRed.ImageIndex = ((int)(resources.GetObject("lblRed.ImageIndex")));
+			this.lblRed.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblRed.ImeMode")));
+			this.lblRed.Location = ((System.Drawing.Point)(resources.GetObject("lblRed.Location")));
+			this.lblRed.Name = "lblRed";
+			this.lblRed.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblRed.RightToLeft")));
+			this.lblRed.Size = ((System.Drawing.Size)(resources.GetObject("lblRed.Size")));
+			this.lblRed.TabIndex = ((int)(resources.GetObject("lblRed.TabIndex")));
+			this.lblRed.Text = resources.GetString("lblRed.Text");
+			this.lblRed.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblRed.TextAlign")));
+			this.lblRed.Visible = ((bool)(resources.GetObject("lblRed.Visible")));
+			// 
+			// txtRed
+			// 
+			this.txtRed.AccessibleDescription = resources.GetString("txtRed.AccessibleDescription");
+			this.txtRed.AccessibleName = resources.GetString("txtRed.AccessibleName");
+			this.txtRed.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("txtRed.Anchor")));
+			this.txtRed.AutoSize = ((bool)(resources.GetObject("txtRed.AutoSize")));
+			this.txtRed.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("txtRed.BackgroundImage")));
+			this.txtRed.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("txtRed.Dock")));
+			this.txtRed.Enabled = ((bool)(resources.GetObject("txtRed.Enabled")));
+			this.txtRed.Font = ((System.Drawing.Font)(resources.GetObject("txtRed.Font")));
+			this.txtRed.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("txtRed.ImeMode")));
+			this.txtRed.Location = ((System.Drawing.Point)(resources.GetObject("txtRed.Location")));
+			this.txtRed.MaxLength = ((int)(resources.GetObject("txtRed.MaxLength")));
+			this.txtRed.Multiline = ((bool)(resources.GetObject("txtRed.Multiline")));
+			this.txtRed.Name = "txtRed";
+			this.txtRed.PasswordChar = ((char)(resources.GetObject("txtRed.PasswordChar")));
+			this.txtRed.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("txtRed.RightToLeft")));
+			this.txtRed.ScrollBars = ((System.Windows.Forms.ScrollBars)(resources.GetObject("txtRed.ScrollBars")));
+			this.txtRed.Size = ((System.Drawing.Size)(resources.GetObject("txtRed.Size")));
+			this.txtRed.TabIndex = ((int)(resources.GetObject("txtRed.TabIndex")));
+			this.txtRed.Text = resources.GetString("txtRed.Text");
+			this.txtRed.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("txtRed.TextAlign")));
+			this.txtRed.Visible = ((bool)(resources.GetObject("txtRed.Visible")));
+			this.txtRed.WordWrap = ((bool)(resources.GetObject("txtRed.WordWrap")));
+			this.txtRed.TextChanged += new System.EventHandler(this.OnTextChanged);
+			// 
+			// lblGreen
+			// 
+			this.lblGreen.AccessibleDescription = resources.GetString("lblGreen.AccessibleDescription");
+			this.lblGreen.AccessibleName = resources.GetString("lblGreen.AccessibleName");
+			this.lblGreen.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblGreen.Anchor")));
+			this.lblGreen.AutoSize = ((bool)(resources.GetObject("lblGreen.AutoSize")));
+			this.lblGreen.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblGreen.Dock")));
+			this.lblGreen.Enabled = ((bool)(resources.GetObject("lblGreen.Enabled")));
+			this.lblGreen.Font = ((System.Drawing.Font)(resources.GetObject("lblGreen.Font")));
+			this.lblGreen.Image = ((System.Drawing.Image)(resources.GetObject("lblGreen.Image")));
+			this.lblGreen.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblGreen.ImageAlign")));
+			this.lblGreen.ImageIndex = ((int)(resources.GetObject("lblGreen.ImageIndex")));
+			this.lblGreen.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblGreen.ImeMode")));
+			this.lblGreen.Location = ((System.Drawing.Point)(resources.GetObject("lblGreen.Location")));
+			this.lblGreen.Name = "lblGreen";
+			this.lblGreen.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblGreen.RightToLeft")));
+			this.lblGreen.Size = ((System.Drawing.Size)(resources.GetObject("lblGreen.Size")));
+			this.lblGreen.TabIndex = ((int)(resources.GetObject("lblGreen.TabIndex")));
+			this.lblGreen.Text = resources.GetString("lblGreen.Text");
+			this.lblGreen.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblGreen.TextAlign")));
+			this.lblGreen.Visible = ((bool)(resources.GetObject("lblGreen.Visible")));
+			// 
+			// txtGreen
+			// 
+			this.txtGreen.AccessibleDescription = resources.GetString("txtGreen.AccessibleDescription");
+			this.txtGreen.AccessibleName = resources.GetString("txtGreen.AccessibleName");
+			this.txtGreen.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("txtGreen.Anchor")));
+			this.txtGreen.AutoSize = ((bool)(resources.GetObject("txtGreen.AutoSize")));
+			this.txtGreen.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("txtGreen.BackgroundImage")));
+			this.txtGreen.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("txtGreen.Dock")));
+			this.txtGreen.Enabled = ((bool)(resources.GetObject("txtGreen.Enabled")));
+			this.txtGreen.Font = ((System.Drawing.Font)(resources.GetObject("txtGreen.Font")));
+			this.txtGreen.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("txtGreen.ImeMode")));
+			this.txtGreen.Location = ((System.Drawing.Point)(resources.GetObject("txtGreen.Location")));
+			this.txtGreen.MaxLength = ((int)(resources.GetObject("txtGreen.MaxLength")));
+			this.txtGreen.Multiline = ((bool)(resources.GetObject("txtGreen.Multiline")));
+			this.txtGreen.Name = "txtGreen";
+			this.txtGreen.PasswordChar = ((char)(resources.GetObject("txtGreen.PasswordChar")));
+			this.txtGreen.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("txtGreen.RightToLeft")));
+			this.txtGreen.ScrollBars = ((System.Windows.Forms.ScrollBars)(resources.GetObject("txtGreen.ScrollBars")));
+			this.txtGreen.Size = ((System.Drawing.Size)(resources.GetObject("txtGreen.Size")));
+			this.txtGreen.TabIndex = ((int)(resources.GetObject("txtGreen.TabIndex")));
+			this.txtGreen.Text = resources.GetString("txtGreen.Text");
+			this.txtGreen.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("txtGreen.TextAlign")));
+			this.txtGreen.Visible = ((bool)(resources.GetObject("txtGreen.Visible")));
+			this.txtGreen.WordWrap = ((bool)(resources.GetObject("txtGreen.WordWrap")));
+			this.txtGreen.TextChanged += new System.EventHandler(this.OnTextChanged);
+			// 
+			// lblBlue
+			// 
+			this.lblBlue.AccessibleDescription = resources.GetString("lblBlue.AccessibleDescription");
+			this.lblBlue.AccessibleName = resources.GetString("lblBlue.AccessibleName");
+			this.lblBlue.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblBlue.Anchor")));
+			this.lblBlue.AutoSize = ((bool)(resources.GetObject("lblBlue.AutoSize")));
+			this.lblBlue.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblBlue.Dock")));
+			this.lblBlue.Enabled = ((bool)(resources.GetObject("lblBlue.Enabled")));
+			this.lblBlue.Font = ((System.Drawing.Font)(resources.GetObject("lblBlue.Font")));
+			this.lblBlue.Image = ((System.Drawing.Image)(resources.GetObject("lblBlue.Image")));
+			this.lblBlue.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblBlue.ImageAlign")));
+			this.lblBlue.ImageIndex = ((int)(resources.GetObject("lblBlue.ImageIndex")));
+			this.lblBlue.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblBlue.ImeMode")));
+			this.lblBlue.Location = ((System.Drawing.Point)(resources.GetObject("lblBlue.Location")));
+			this.lblBlue.Name = "lblBlue";
+			this.lblBlue.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblBlue.RightToLeft")));
+			this.lblBlue.Size = ((System.Drawing.Size)(resources.GetObject("lblBlue.Size")));
+			this.lblBlue.TabIndex = ((int)(resources.GetObject("lblBlue.TabIndex")));
+			this.lblBlue.Text = resources.GetString("lblBlue.Text");
+			this.lblBlue.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblBlue.TextAlign")));
+			this.lblBlue.Visible = ((bool)(resources.GetObject("lblBlue.Visible")));
+			// 
+			// txtBlue
+			// 
+			this.txtBlue.AccessibleDescription = resources.GetString("txtBlue.AccessibleDescription");
+			this.txtBlue.AccessibleName = resources.GetString("txtBlue.AccessibleName");
+			this.txtBlue.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("txtBlue.Anchor")));
+			this.txtBlue.AutoSize = ((bool)(resources.GetObject("txtBlue.AutoSize")));
+			this.txtBlue.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("txtBlue.BackgroundImage")));
+			this.txtBlue.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("txtBlue.Dock")));
+			this.txtBlue.Enabled = ((bool)(resources.GetObject("txtBlue.Enabled")));
+			this.txtBlue.Font = ((System.Drawing.Font)(resources.GetObject("txtBlue.Font")));
+			this.txtBlue.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("txtBlue.ImeMode")));
+			this.txtBlue.Location = ((System.Drawing.Point)(resources.GetObject("txtBlue.Location")));
+			this.txtBlue.MaxLength = ((int)(resources.GetObject("txtBlue.MaxLength")));
+			this.txtBlue.Multiline = ((bool)(resources.GetObject("txtBlue.Multiline")));
+			this.txtBlue.Name = "txtBlue";
+			this.txtBlue.PasswordChar = ((char)(resources.GetObject("txtBlue.PasswordChar")));
+			this.txtBlue.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("txtBlue.RightToLeft")));
+			this.txtBlue.ScrollBars = ((System.Windows.Forms.ScrollBars)(resources.GetObject("txtBlue.ScrollBars")));
+			this.txtBlue.Size = ((System.Drawing.Size)(resources.GetObject("txtBlue.Size")));
+			this.txtBlue.TabIndex = ((int)(resources.GetObject("txtBlue.TabIndex")));
+			this.txtBlue.Text = resources.GetString("txtBlue.Text");
+			this.txtBlue.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("txtBlue.TextAlign")));
+			this.txtBlue.Visible = ((bool)(resources.GetObject("txtBlue.Visible")));
+			this.txtBlue.WordWrap = ((bool)(resources.GetObject("txtBlue.WordWrap")));
+			this.txtBlue.TextChanged += new System.EventHandler(this.OnTextChanged);
+			// 
+			// lblColor
+			// 
+			this.lblColor.AccessibleDescription = resources.GetString("lblColor.AccessibleDescription");
+			this.lblColor.AccessibleName = resources.GetString("lblColor.AccessibleName");
+			this.lblColor.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("lblColor.Anchor")));
+			this.lblColor.AutoSize = ((bool)(resources.GetObject("lblColor.AutoSize")));
+			this.lblColor.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("lblColor.Dock")));
+			this.lblColor.Enabled = ((bool)(resources.GetObject("lblColor.Enabled")));
+			this.lblColor.Font = ((System.Drawing.Font)(resources.GetObject("lblColor.Font")));
+			this.lblColor.Image = ((System.Drawing.Image)(resources.GetObject("lblColor.Image")));
+			this.lblColor.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblColor.ImageAlign")));
+			this.lblColor.ImageIndex = ((int)(resources.GetObject("lblColor.ImageIndex")));
+			this.lblColor.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("lblColor.ImeMode")));
+			this.lblColor.Location = ((System.Drawing.Point)(resources.GetObject("lblColor.Location")));
+			this.lblColor.Name = "lblColor";
+			this.lblColor.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("lblColor.RightToLeft")));
+			this.lblColor.Size = ((System.Drawing.Size)(resources.GetObject("lblColor.Size")));
+			this.lblColor.TabIndex = ((int)(resources.GetObject("lblColor.TabIndex")));
+			this.lblColor.Text = resources.GetString("lblColor.Text");
+			this.lblColor.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("lblColor.TextAlign")));
+			this.lblColor.Visible = ((bool)(resources.GetObject("lblColor.Visible")));
+			// 
+			// button1
+			// 
+			this.button1.AccessibleDescription = resources.GetString("button1.AccessibleDescription");
+			this.button1.AccessibleName = resources.GetString("button1.AccessibleName");
+			this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("button1.Anchor")));
+			this.button1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("button1.BackgroundImage")));
+			this.button1.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("button1.Dock")));
+			this.button1.Enabled = ((bool)(resources.GetObject("button1.Enabled")));
+			this.button1.FlatStyle = ((System.Windows.Forms.FlatStyle)(resources.GetObject("button1.FlatStyle")));
+			this.button1.Font = ((System.Drawing.Font)(resources.GetObject("button1.Font")));
+			this.button1.Image = ((System.Drawing.Image)(resources.GetObject("button1.Image")));
+			this.button1.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("button1.ImageAlign")));
+			this.button1.ImageIndex = ((int)(resources.GetObject("button1.ImageIndex")));
+			this.button1.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("button1.ImeMode")));
+			this.button1.Location = ((System.Drawing.Point)(resources.GetObject("button1.Location")));
+			this.button1.Name = "button1";
+			this.button1.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("button1.RightToLeft")));
+			this.button1.Size = ((System.Drawing.Size)(resources.GetObject("button1.Size")));
+			this.button1.TabIndex = ((int)(resources.GetObject("button1.TabIndex")));
+			this.button1.Text = resources.GetString("button1.Text");
+			this.button1.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("button1.TextAlign")));
+			this.button1.Visible = ((bool)(resources.GetObject("button1.Visible")));
+			this.button1.Click += new System.EventHandler(this.button1_Click);
+			// 
+			// label1
+			// 
+			this.label1.AccessibleDescription = resources.GetString("label1.AccessibleDescription");
+			this.label1.AccessibleName = resources.GetString("label1.AccessibleName");
+			this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)(resources.GetObject("label1.Anchor")));
+			this.label1.AutoSize = ((bool)(resources.GetObject("label1.AutoSize")));
+			this.label1.Dock = ((System.Windows.Forms.DockStyle)(resources.GetObject("label1.Dock")));
+			this.label1.Enabled = ((bool)(resources.GetObject("label1.Enabled")));
+			this.label1.Font = ((System.Drawing.Font)(resources.GetObject("label1.Font")));
+			this.label1.ForeColor = System.Drawing.Color.Firebrick;
+			this.label1.Image = ((System.Drawing.Image)(resources.GetObject("label1.Image")));
+			this.label1.ImageAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("label1.ImageAlign")));
+			this.label1.ImageIndex = ((int)(resources.GetObject("label1.ImageIndex")));
+			this.label1.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("label1.ImeMode")));
+			this.label1.Location = ((System.Drawing.Point)(resources.GetObject("label1.Location")));
+			this.label1.Name = "label1";
+			this.label1.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("label1.RightToLeft")));
+			this.label1.Size = ((System.Drawing.Size)(resources.GetObject("label1.Size")));
+			this.label1.TabIndex = ((int)(resources.GetObject("label1.TabIndex")));
+			this.label1.Text = resources.GetString("label1.Text");
+			this.label1.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("label1.TextAlign")));
+			this.label1.Visible = ((bool)(resources.GetObject("label1.Visible")));
+			// 
+			// Form1
+			// 
+			this.AccessibleDescription = resources.GetString("$this.AccessibleDescription");
+			this.AccessibleName = resources.GetString("$this.AccessibleName");
+			this.AutoScaleBaseSize = ((System.Drawing.Size)(resources.GetObject("$this.AutoScaleBaseSize")));
+			this.AutoScroll = ((bool)(resources.GetObject("$this.AutoScroll")));
+			this.AutoScrollMargin = ((System.Drawing.Size)(resources.GetObject("$this.AutoScrollMargin")));
+			this.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("$this.AutoScrollMinSize")));
+			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
+			this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
+			this.Controls.Add(this.label1);
+			this.Controls.Add(this.button1);
+			this.Controls.Add(this.lblColor);
+			this.Controls.Add(this.txtBlue);
+			this.Controls.Add(this.txtGreen);
+			this.Controls.Add(this.txtRed);
+			this.Controls.Add(this.lblBlue);
+			this.Controls.Add(this.lblGreen);
+			this.Controls.Add(this.lblRed);
+			this.Enabled = ((bool)(resources.GetObject("$this.Enabled")));
+			this.Font = ((System.Drawing.Font)(resources.GetObject("$this.Font")));
+			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+			this.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("$this.ImeMode")));
+			this.Location = ((System.Drawing.Point)(resources.GetObject("$this.Location")));
+			this.MaximumSize = ((System.Drawing.Size)(resources.GetObject("$this.MaximumSize")));
+			this.MinimumSize = ((System.Drawing.Size)(resources.GetObject("$this.MinimumSize")));
+			this.Name = "Form1";
+			this.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("$this.RightToLeft")));
+			this.StartPosition = ((System.Windows.Forms.FormStartPosition)(resources.GetObject("$this.StartPosition")));
+			this.Text = resources.GetString("$this.Text");
+			this.Load += new System.EventHandler(this.Form1_Load);
+			this.ResumeLayout(false);
+
+		}
+		#endregion 
+	}
+}
