@@ -27,7 +27,47 @@ namespace ColorPicker
 		private System.Windows.Forms.TextBox txtBlue;
 		private System.Windows.Forms.Label lblColor;
 		private System.Windows.Forms.Button button1;
-		private System.Windows.Forms.Label label1;
+		public System.Windows.Forms.Label label1;
+		public System.Windows.Forms.Label label2;
+		public System.Windows.Forms.Label label3;
+		public System.Windows.Forms.Label label4;
+		public System.Windows.Forms.Label label5;
+		public System.Windows.Forms.Label label6;
+		public System.Windows.Forms.Label label7;
+		public System.Windows.Forms.Label label8;
+		public System.Windows.Forms.Label label9;
+		public System.Windows.Forms.Label label10;
+		public System.Windows.Forms.Label label11;
+		public System.Windows.Forms.Label label12;
+		public System.Windows.Forms.Label label13;
+		public System.Windows.Forms.Label label14;
+		public System.Windows.Forms.Label label15;
+		public System.Windows.Forms.Label label16;
+		public System.Windows.Forms.Label label17;
+		public System.Windows.Forms.PictureBox pictureBox1;
+		public System.Windows.Forms.PictureBox pictureBox2;
+		public System.Windows.Forms.PictureBox pictureBox3;
+		public System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+		public System.Windows.Forms.Label closeIcon;
+		public System.Windows.Forms.Label minimumIcon;
+
+		public Select select;
+		public Display display;
+		public Mouse mouse;
+		public Copy copy;
+		/// <summary>
+		/// Pointer position relative to the window, set by Mouse.Check every frame
+		/// </summary>
+		public int x;
+		public int y;
+		/// <summary>
+		/// Screen Y of the pointer at the press that started dragging a channel
+		/// </summary>
+		public int memoY;
+		/// <summary>
+		/// Set while the left button pressed on the window moves it
+		/// </summary>
+		public bool moveLocation;
 
 		/// <summary>
 		/// Resource manager for the errors file loaded from the plugin
@@ -57,6 +97,7 @@ namespace ColorPicker
 			// CurrentCulture drives how Convert.ToInt32 parses the typed numbers in OnTextChanged.
 			Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(strCulture);
 			InitializeComponent();
+			InitializePicker();
 		}
 
 		/// <summary>
@@ -131,6 +172,127 @@ namespace ColorPicker
 			Assembly assembly = Assembly.LoadFrom(string.Format("{0}\\EmptyRes.dll", Application.StartupPath));
 			// Error strings are looked up for CurrentUICulture in this separately loaded assembly.
 			m_errorRes =new ResourceManager("EmptyRes.errors", assembly);
+		}
+
+		/// <summary>
+		/// One frame of the picker, called by Program.Main about 100 times a second.
+		/// </summary>
+		public void LoopMain()
+		{
+			// Moves the window by the pointer's travel since the last frame's Mouse.Check
+			if (moveLocation)
+				Location = new Point(Cursor.Position.X - x, Cursor.Position.Y - y);
+			mouse.Check(this);
+			mouse.RGB(this);
+			mouse.HSV(this);
+			mouse.CaptureAround(this);
+			display.Reaction(this);
+		}
+
+		/// <summary>
+		/// Runs the command of a key listed by Info; returns false for any other key.
+		/// Shift makes the adjusting steps ten times larger.
+		/// </summary>
+		private bool RunKey(Keys keyCode, bool shift)
+		{
+			int step = shift ? 10 : 1;
+			switch (keyCode)
+			{
+				case Keys.Escape: Close(); break;
+				case Keys.F1: display.Info(this); break;
+				case Keys.F6: copy.CopyTextToClipboard(this, 0, string.Format(CultureInfo.InvariantCulture,
+					"{0:0.###}f,{1:0.###}f,{2:0.###}f", select.R / 255f, select.G / 255f, select.B / 255f)); break;
+				case Keys.F7: copy.CopyTextToClipboard(this, 1, select.R + "," + select.G + "," + select.B); break;
+				case Keys.F8: copy.CopyTextToClipboard(this, 2, (select.R << 16 | select.G << 8 | select.B).ToString("x6")); break;
+				case Keys.F10: copy.ReadColorCodeFromClipboad(this); break;
+				case Keys.F12: copy.CopyBMPtoClipboard(this); break;
+				case Keys.Space: select.TakeColor(this); break;
+				case Keys.OemQuestion: ChangeHue(step); break;
+				case Keys.OemPipe: case Keys.OemBackslash: ChangeHue(-step); break;
+				case Keys.Right: ChangeSV(ref select.S, step); break;
+				case Keys.Left: ChangeSV(ref select.S, -step); break;
+				case Keys.Up: ChangeSV(ref select.V, step); break;
+				case Keys.Down: ChangeSV(ref select.V, -step); break;
+				case Keys.A: ChangeRGB(ref select.R, step); break;
+				case Keys.Z: ChangeRGB(ref select.R, -step); break;
+				case Keys.S: ChangeRGB(ref select.G, step); break;
+				case Keys.X: ChangeRGB(ref select.G, -step); break;
+				case Keys.D: ChangeRGB(ref select.B, step); break;
+				case Keys.C: ChangeRGB(ref select.B, -step); break;
+				default: return false;
+			}
+			return true;
+		}
+
+		private void ChangeHue(int step)
+		{
+			select.H = (select.H + step + 360) % 360;
+			select.toRGB(this);
+		}
+
+		/// <summary>
+		/// Saturation and value move in hundredths, as Display shows them in percent.
+		/// </summary>
+		private void ChangeSV(ref float value, int step)
+		{
+			value = Math.Max(0, Math.Min(1, value + step / 100f));
+			select.toRGB(this);
+		}
+
+		private void ChangeRGB(ref int color, int step)
+		{
+			color = Math.Max(0, Math.Min(255, color + step));
+			select.toHSV(this);
+		}
+
+		private void Form1_KeyDown(object sender, KeyEventArgs e)
+		{
+			// A handled key does not reach the focused text box or button as well.
+			e.SuppressKeyPress = RunKey(e.KeyCode, e.Shift);
+		}
+
+		private void contextMenuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+		{
+			RunKey((Keys)e.ClickedItem.Tag, false);
+		}
+
+		/// <summary>
+		/// A left press on a value drags its channel; anywhere else it moves the window.
+		/// </summary>
+		private void Form1_MouseDown(object sender, MouseEventArgs e)
+		{
+			if (e.Button != MouseButtons.Left) return;
+			select.memoR = select.R;
+			select.memoG = select.G;
+			select.memoB = select.B;
+			select.memoH = select.H;
+			select.memoS = select.S;
+			select.memoV = select.V;
+			memoY = Cursor.Position.Y;
+			mouse.accessR = sender == label9;
+			mouse.accessG = sender == label10;
+			mouse.accessB = sender == label11;
+			mouse.accessH = sender == label4;
+			mouse.accessS = sender == label5;
+			mouse.accessV = sender == label6;
+			moveLocation = !(mouse.accessR || mouse.accessG || mouse.accessB || mouse.accessH || mouse.accessS || mouse.accessV);
+		}
+
+		private void Form1_MouseUp(object sender, MouseEventArgs e)
+		{
+			mouse.accessR = mouse.accessG = mouse.accessB = false;
+			mouse.accessH = mouse.accessS = mouse.accessV = false;
+			moveLocation = false;
+		}
+
+		private void closeIcon_Click(object sender, System.EventArgs e)
+		{
+			Close();
+		}
+
+		private void minimumIcon_Click(object sender, System.EventArgs e)
+		{
+			WindowState = FormWindowState.Minimized;
 		}
 		#endregion Implementation Methods
 
@@ -397,5 +559,111 @@ namespace ColorPicker
 
 		}
 		#endregion 
+
+		#region InitializePicker
+		/// <summary>
+		/// Creates the picker's controls beside the localized ones and joins the picker classes.
+		/// </summary>
+		private void InitializePicker()
+		{
+			this.SuspendLayout();
+			// label1, laid out by the resources, is the red swatch; green and blue follow it
+			this.label2 = AddLabel(170, 118, 175, 18, "");
+			this.label3 = AddLabel(170, 138, 175, 18, "");
+			// H, S, V values
+			this.label4 = AddLabel(170, 180, 55, 24, "");
+			this.label5 = AddLabel(230, 180, 55, 24, "");
+			this.label6 = AddLabel(290, 180, 55, 24, "");
+			// Key help filled by Info, and the copy message
+			this.label7 = AddLabel(365, 30, 230, 240, "");
+			this.label7.TextAlign = ContentAlignment.TopLeft;
+			this.label8 = AddLabel(10, 232, 580, 60, "");
+			this.label7.BackColor = this.label8.BackColor = Color.White;
+			this.label7.Visible = this.label8.Visible = false;
+			// R, G, B values in decimal and hex
+			this.label9 = AddLabel(170, 58, 55, 36, "");
+			this.label10 = AddLabel(230, 58, 55, 36, "");
+			this.label11 = AddLabel(290, 58, 55, 36, "");
+			// Captions
+			this.label12 = AddLabel(170, 40, 55, 16, "R");
+			this.label13 = AddLabel(230, 40, 55, 16, "G");
+			this.label14 = AddLabel(290, 40, 55, 16, "B");
+			this.label15 = AddLabel(170, 162, 55, 16, "H");
+			this.label16 = AddLabel(230, 162, 55, 16, "S");
+			this.label17 = AddLabel(290, 162, 55, 16, "V");
+			// Shown by Mouse.Check while the pointer is near the top right
+			this.minimumIcon = AddLabel(530, 8, 20, 20, "_");
+			this.closeIcon = AddLabel(555, 8, 20, 20, "×");
+			this.minimumIcon.BackColor = this.closeIcon.BackColor = Color.White;
+			this.minimumIcon.Visible = this.closeIcon.Visible = false;
+			this.minimumIcon.Click += new System.EventHandler(this.minimumIcon_Click);
+			this.closeIcon.Click += new System.EventHandler(this.closeIcon_Click);
+			// The localized captions stay readable on any selected colour
+			this.lblRed.BackColor = this.lblGreen.BackColor = this.lblBlue.BackColor = this.button1.BackColor = Color.White;
+			// Magnified view, the marker over its centre cell, and the pointer's colour
+			this.pictureBox1 = new System.Windows.Forms.PictureBox();
+			this.pictureBox1.Location = new Point(10, 40);
+			this.pictureBox1.Size = new Size(144, 144);
+			this.pictureBox2 = new System.Windows.Forms.PictureBox();
+			this.pictureBox2.Size = new Size(32, 32);
+			this.pictureBox2.BorderStyle = BorderStyle.FixedSingle;
+			this.pictureBox3 = new System.Windows.Forms.PictureBox();
+			this.pictureBox3.Location = new Point(10, 190);
+			this.pictureBox3.Size = new Size(144, 30);
+			this.Controls.Add(this.pictureBox1);
+			this.Controls.Add(this.pictureBox2);
+			this.Controls.Add(this.pictureBox3);
+			this.pictureBox2.BringToFront();
+			this.label7.BringToFront();
+			this.label8.BringToFront();
+			// The commands of Info's help text, each tagged with its key
+			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip();
+			this.contextMenuStrip1.Items.Add("Info").Tag = Keys.F1;
+			this.contextMenuStrip1.Items.Add("Copy color decimal").Tag = Keys.F6;
+			this.contextMenuStrip1.Items.Add("Copy color code").Tag = Keys.F7;
+			this.contextMenuStrip1.Items.Add("Copy Hex color code").Tag = Keys.F8;
+			this.contextMenuStrip1.Items.Add("Read color code").Tag = Keys.F10;
+			this.contextMenuStrip1.Items.Add("Copy BMP").Tag = Keys.F12;
+			this.contextMenuStrip1.Items.Add("Close").Tag = Keys.Escape;
+			this.contextMenuStrip1.ItemClicked += new ToolStripItemClickedEventHandler(this.contextMenuStrip1_ItemClicked);
+			this.ContextMenuStrip = this.contextMenuStrip1;
+			this.MouseDown += new MouseEventHandler(this.Form1_MouseDown);
+			this.MouseUp += new MouseEventHandler(this.Form1_MouseUp);
+			foreach (Control control in this.Controls)
+			{
+				control.ContextMenuStrip = this.contextMenuStrip1;
+				if (control is TextBox || control == button1 || control == closeIcon || control == minimumIcon) continue;
+				control.MouseDown += new MouseEventHandler(this.Form1_MouseDown);
+				control.MouseUp += new MouseEventHandler(this.Form1_MouseUp);
+			}
+			// The layout is in pixels: no scaling by font size
+			this.AutoScaleMode = AutoScaleMode.None;
+			this.FormBorderStyle = FormBorderStyle.None;
+			this.KeyPreview = true;
+			this.KeyDown += new KeyEventHandler(this.Form1_KeyDown);
+			this.ResumeLayout(false);
+
+			this.display = new Display();
+			this.select = new Select(this);
+			this.mouse = new Mouse(this);
+			this.copy = new Copy();
+			new Info(this);
+			this.mouse.RGBControlerArea = Rectangle.Union(label9.Bounds, label11.Bounds);
+			this.mouse.HSVControlerArea = Rectangle.Union(label4.Bounds, label6.Bounds);
+			// Shows the starting colour from the first frame
+			this.select.toHSV(this);
+		}
+
+		private System.Windows.Forms.Label AddLabel(int left, int top, int width, int height, string text)
+		{
+			System.Windows.Forms.Label label = new System.Windows.Forms.Label();
+			label.Location = new Point(left, top);
+			label.Size = new Size(width, height);
+			label.Text = text;
+			label.TextAlign = ContentAlignment.MiddleCenter;
+			this.Controls.Add(label);
+			return label;
+		}
+		#endregion
 	}
 }
