@@ -40,6 +40,20 @@ namespace ColorPicker.Tests
             }
         }
 
+        /// <summary>
+        /// Mono's clipboard takes no image, but the message shows.
+        /// </summary>
+        [Fact]
+        public void F12CopiesTheBitmapAndSaysSo()
+        {
+            using (Form1 form1 = Harness.Start())
+            {
+                Harness.Key(form1, "F12");
+                Assert.True(form1.label8.Visible);
+                Assert.StartsWith("Copy BMP to clipboard", form1.label8.Text);
+            }
+        }
+
         [Theory]
         [InlineData("12, 34, 56", "12,34,56 210,79,22")]
         [InlineData("ff8000", "255,128,0 30,100,100")]
