@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,6 +39,12 @@ namespace ColorPicker.Tests
                 SetColor(form1, 0, 0, 0);
                 Harness.Key(form1, "F10");
                 Assert.Equal("255,128,0 30,100,100", Shown(form1));
+
+                // A culture with a decimal comma reads the dot as the decimal separator too
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                SetColor(form1, 0, 0, 0);
+                Harness.Key(form1, "F10");
+                Assert.Equal("255,128,0 30,100,100", Shown(form1));
             }
         }
 
@@ -58,6 +66,7 @@ namespace ColorPicker.Tests
         [InlineData("12, 34, 56", "12,34,56 210,79,22")]
         [InlineData("ff8000", "255,128,0 30,100,100")]
         [InlineData("0.5f,1,0", "127,255,0 90,100,100")]
+        [InlineData("1,,0.25f", "255,0,63 345,100,100")]
         [InlineData("300,0,0", "255,0,0 0,100,100")]
         [InlineData("no colour", "1,2,3 210,67,1")]
         public void F10ReadsTheColourCodeOnTheClipboard(string text, string shown)

@@ -40,6 +40,13 @@ namespace ColorPicker.Tests
                 Harness.Xdo(form1, "mousemove_relative -- 0 30");
                 Harness.Xdo(form1, "mouseup 1");
                 Assert.Equal("330", form1.label4.Text);
+
+                // A drag of more than one turn still lands within 0..360
+                form1.select.H = 0;
+                Press(form1, form1.label4);
+                Harness.Xdo(form1, "mousemove_relative -- 0 400");
+                Harness.Xdo(form1, "mouseup 1");
+                Assert.Equal("320", form1.label4.Text);
             }
         }
 

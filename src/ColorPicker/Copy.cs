@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 
 namespace ColorPicker
 {
@@ -57,6 +58,8 @@ namespace ColorPicker
                 }
             }
             Clipboard.SetDataObject(bmp, true);
+            // The clipboard keeps its own copy, so the bitmap's handle is released at once.
+            bmp.Dispose();
 
             form1.label8.Text = "Copy BMP to clipboard ■■■■■" + Environment.NewLine + w + "×" + h + " pixel";
             form1.label8.Visible = true;
@@ -111,7 +114,7 @@ namespace ColorPicker
             
             if (regex_colorDecimal.Match(str_clip).Success)
             {
-                // The f suffix is stripped so float.Parse accepts the text.
+                // The f suffix is stripped so float.TryParse reads the text.
                 str_clip = str_clip.Replace("f", "");
 
                 string[] ary_str_clip = str_clip.Split(',');
@@ -119,9 +122,9 @@ namespace ColorPicker
 
                 for (int i = 0; i < 3; i++)
                 {
-                    // float.Parse uses the current culture, so a comma decimal separator could not
-                    // reach here anyway, because commas split the fields.
-                    ary_int_clip[i] = float.Parse(ary_str_clip[i]);
+                    // The dot is the decimal separator whatever the culture, as F6 writes it. An
+                    // empty field, which the pattern allows, reads as 0.
+                    float.TryParse(ary_str_clip[i], NumberStyles.Float, CultureInfo.InvariantCulture, out ary_int_clip[i]);
                     if (ary_int_clip[i] > 1) { ary_int_clip[i] = 1; }
                 }
 

@@ -113,10 +113,9 @@ public class Mouse
             if (accessH)
             {
                 form1.select.H = form1.select.memoH + DragValue(form1);
-                // Hue wraps instead of clamping; a single correction is enough only while one drag
-                // stays within one extra turn of 360.
-                if (form1.select.H < 0) { form1.select.H += 360; }
-                else if (form1.select.H >= 360) { form1.select.H -= 360; }
+                // Hue wraps instead of clamping, by as many turns of 360 as the drag travels.
+                while (form1.select.H < 0) { form1.select.H += 360; }
+                while (form1.select.H >= 360) { form1.select.H -= 360; }
             }
             if (accessS)
             {

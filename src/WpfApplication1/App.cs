@@ -204,7 +204,7 @@ namespace WpfApplication1
         /// </summary>
         void CallSVC(string sKey)
         {
-            new System.Diagnostics.Process
+            using (System.Diagnostics.Process process = new System.Diagnostics.Process
             {
                 StartInfo =
                 {
@@ -213,7 +213,7 @@ namespace WpfApplication1
                     CreateNoWindow = true,
                     Arguments = sKey
                 }
-            }.Start(); 
+            }) process.Start();
         }
     }
     /// <summary>

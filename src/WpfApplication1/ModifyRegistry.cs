@@ -65,14 +65,13 @@ namespace WpfApplication1
             RegistryKey rk = baseRegistryKey.OpenSubKey("SOFTWARE\\MellaDor\\" + prjName + "\\" + mode, false);
             if (rk == null)
                 return null;
-            o = rk.GetValue(KeyName);
-            // A DWORD comes back as int. Stored values at or above 0x80000000 are negative, so
-            // Convert.ToUInt32 throws OverflowException here, outside the try. A non-numeric
-            // string value also throws.
-            Fred = Convert.ToUInt32(o);
-            rk.Close();
             try
             {
+                o = rk.GetValue(KeyName);
+                // A DWORD comes back as int. Stored values at or above 0x80000000 are negative, so
+                // Convert.ToUInt32 throws OverflowException and Read returns null. A non-numeric
+                // string value also throws.
+                Fred = Convert.ToUInt32(o);
                 // Returns eight uppercase hex digits with leading zeros, e.g. 255 gives 000000FF.
                 return Fred.ToString("X8");
             }
@@ -80,6 +79,10 @@ namespace WpfApplication1
             {
                 ShowErrorMessage(e, "Reading registry " + KeyName.ToUpper());
                 return null;
+            }
+            finally
+            {
+                rk.Close();
             }
         }
         public bool Write(string subMode, string KeyName, object Value, string prjName)
@@ -92,8 +95,7 @@ namespace WpfApplication1
             
                 // Value must be convertible to a DWORD; otherwise SetValue throws and the method
                 // returns false.
-                rSubKey.SetValue(KeyName, Value, RegistryValueKind.DWord);
-                rSubKey.Close();
+                using (rSubKey) rSubKey.SetValue(KeyName, Value, RegistryValueKind.DWord);
                 return true;
             }
             catch (Exception e)
@@ -116,7 +118,7 @@ namespace WpfApplication1
                     return true;
                 // With throwOnMissingValue true, a missing value throws and the method returns
                 // false. A missing key returns true above.
-                rk.DeleteValue(KeyName, true);
+                using (rk) rk.DeleteValue(KeyName, true);
                 return true;
             }
             catch (Exception e)
@@ -139,6 +141,7 @@ namespace WpfApplication1
                 RegistryKey rk = baseRegistryKey.OpenSubKey("SOFTWARE\\MellaDor\\HPLighting");
                 if (rk != null)
                 {
+                    rk.Close();
                     baseRegistryKey.DeleteSubKeyTree("SOFTWARE\\MellaDor\\HPLighting");
                 }
                 return true;
@@ -161,7 +164,7 @@ namespace WpfApplication1
                 RegistryKey rk = baseRegistryKey.OpenSubKey("SOFTWARE\\MellaDor\\HPLighting");
                 // Counts only the direct subkeys of the fixed path, not nested ones.
                 if (rk != null)
-                    return rk.SubKeyCount;
+                    using (rk) return rk.SubKeyCount;
                 return 0;
             }
             catch (Exception e)
@@ -185,7 +188,7 @@ namespace WpfApplication1
                 // Counts only the values stored directly on the fixed key, not those in its
                 // subkeys.
                 if (rk != null)
-                    return rk.ValueCount;
+                    using (rk) return rk.ValueCount;
                 return 0;
             }
             catch (Exception e)
