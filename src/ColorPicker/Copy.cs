@@ -118,20 +118,20 @@ namespace ColorPicker
                 str_clip = str_clip.Replace("f", "");
 
                 string[] ary_str_clip = str_clip.Split(',');
-                float[] ary_int_clip = new float[3];
+                float[] ary_float_clip = new float[3];
 
                 for (int i = 0; i < 3; i++)
                 {
                     // The dot is the decimal separator whatever the culture, as F6 writes it. An
                     // empty field, which the pattern allows, reads as 0.
-                    float.TryParse(ary_str_clip[i], NumberStyles.Float, CultureInfo.InvariantCulture, out ary_int_clip[i]);
-                    if (ary_int_clip[i] > 1) { ary_int_clip[i] = 1; }
+                    float.TryParse(ary_str_clip[i], NumberStyles.Float, CultureInfo.InvariantCulture, out ary_float_clip[i]);
+                    if (ary_float_clip[i] > 1) { ary_float_clip[i] = 1; }
                 }
 
                 // The value is truncated, not rounded: 0.5 gives 127.
-                form1.select.R = (int)(255 * ary_int_clip[0]);
-                form1.select.G = (int)(255 * ary_int_clip[1]);
-                form1.select.B = (int)(255 * ary_int_clip[2]);
+                form1.select.R = (int)(255 * ary_float_clip[0]);
+                form1.select.G = (int)(255 * ary_float_clip[1]);
+                form1.select.B = (int)(255 * ary_float_clip[2]);
 
                 form1.select.toHSV(form1);
                 form1.display.Do(form1);
