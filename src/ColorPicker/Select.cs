@@ -51,7 +51,7 @@ namespace ColorPicker
             if (dG < min) min = dG;
             if (dB < min) min = dB;
 
-            V = (float)max;
+            V = max;
 
             // For black S is left unchanged, so the previous saturation is kept.
             if (max != 0)
@@ -61,15 +61,15 @@ namespace ColorPicker
             if (max != min)
             {
                 if (max == dR)
-                    H = (float)(60 * (dG - dB) / (max - min));
+                    H = 60 * (dG - dB) / (max - min);
                 else if (max == dG)
                 {
-                    H = (float)(60 * (dB - dR) / (max - min));
+                    H = 60 * (dB - dR) / (max - min);
                     H += 120;
                 }
                 else if (max == dB)
                 {
-                    H = (float)(60 * (dR - dG) / (max - min));
+                    H = 60 * (dR - dG) / (max - min);
                     H += 240;
                 }
 
